@@ -217,6 +217,7 @@ namespace HSScoreKeeper
 			this.checkRefresh.TabIndex = 11;
 			this.checkRefresh.Text = "Grid Refresh On";
 			this.checkRefresh.UseVisualStyleBackColor = true;
+			this.checkRefresh.CheckedChanged += new System.EventHandler(this.checkRefresh_CheckedChanged);
 			// 
 			// buttonLeader
 			// 
@@ -789,11 +790,11 @@ namespace HSScoreKeeper
 
 			if (checkBox2Up.Checked == true)
 			{
-				document  = new Document(PageSize.LETTER.Rotate());
+				document  = new Document(PageSize.Letter.Rotate());
 			}
 			else
 			{
-				document  = new Document(PageSize.LETTER, 20, 20, 20, 20);
+				document  = new Document(PageSize.Letter, 20, 20, 20, 20);
 			}
 
 			classID = comboBoxClass.SelectedValue.ToString ();

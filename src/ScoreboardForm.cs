@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace HSScoreKeeper {
-	public class ScoreboardForm : Form {
+	public class ScoreboardForm : Form, IScoreboard {
 		private TableLayoutPanel DisplayPanel;
 		private TextBox p1s1Score;
 		private TextBox s3Shoes;

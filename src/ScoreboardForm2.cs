@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace HSScoreKeeper
 {
-    public partial class ScoreboardForm2 : Form
+    public partial class ScoreboardForm2 : Form, IScoreboard
     {
         private System.ComponentModel.IContainer components = null;
 

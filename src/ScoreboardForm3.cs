@@ -9,7 +9,7 @@ namespace HSScoreKeeper
     /// <summary>
     /// Represents the scoreboard form.
     /// </summary>
-    public class ScoreboardForm3 : Form
+    public class ScoreboardForm3 : Form, IScoreboard
     {
         #region Fields
 
