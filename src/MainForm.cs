@@ -78,14 +78,14 @@ namespace HSScoreKeeper
 			this.MainMenuStrip = this.mainMenu;
 			this.Name = "MainForm";
 			this.Text = "Horseshoe Scorekeeper";
-			this.Load += new EventHandler(this.MainForm_Load);
+			this.Shown += new EventHandler(this.MainForm_Shown);
 			this.mainMenu.ResumeLayout(false);
 			this.mainMenu.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
 
-		private void MainForm_Load(object sender, EventArgs e)
+		private void MainForm_Shown(object sender, EventArgs e)
 		{
 			StartUp();
 		}
@@ -132,7 +132,7 @@ namespace HSScoreKeeper
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message + "  Cannot connect to Local HSMaster Database.", "Error");
+				MessageBox.Show(ex.Message, "Local Database Error");
 				OpenSetup();
 				return;
 			}
