@@ -831,8 +831,8 @@ namespace HSScoreKeeper
 
 		/// <summary>
 		/// Creates a round-robin game. Returns 1 if it already exists locally, 2 if it already
-		/// exists on the host, and 0 once it has been inserted. Both connections are opened even
-		/// when RemoteHostOn is false, so the host path must reach a database.
+		/// exists on the host, and 0 once it has been inserted. The host connection is opened only
+		/// when RemoteHostOn is true.
 		/// </summary>
 		public  int AddGame(bool RemoteHostOn, string ClassID, string Court, int Game, string PlayerOneID, string PlayerTwoID)
 		{
@@ -848,7 +848,6 @@ namespace HSScoreKeeper
 			using (OleDbCommand dbCmdRemote = dbConnRemote.CreateCommand())
 			{
 				dbConn.Open();
-				dbConnRemote.Open();
 				//first see if game already exists
 				addCmd = "SELECT GameID FROM TournamentSinglesRR";
 				addCmd = addCmd + " WHERE SanctionID = '" + SqlText(sanctionNumber) + "'";
@@ -905,6 +904,7 @@ namespace HSScoreKeeper
 				}
 
 				//check on remote
+				dbConnRemote.Open();
 				addCmd = "SELECT GameID FROM TournamentSinglesRR";
 				addCmd = addCmd + " WHERE SanctionID = '" + SqlText(sanctionNumber) + "'";
 				addCmd = addCmd + " AND TRIM(ClassID) = '" + SqlText(ClassID) + "'";
