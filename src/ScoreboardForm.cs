@@ -565,7 +565,8 @@ namespace HSScoreKeeper {
 				// The new size is the current size times the ratio, so later paints only adjust
 				// from the last size. Example: a box 180 wide and 124 tall with sample text 60 by
 				// 40 gives ratios 3 and 3.1, so 8 pt becomes 24 pt.
-				ctlTextBox.Font = new Font("Microsoft Sans Serif", ctlTextBox.Font.Size * minSizeRatio);
+				// A box of a hidden column has no size, and a font of size 0 cannot be made.
+				if (minSizeRatio > 0) ctlTextBox.Font = new Font("Microsoft Sans Serif", ctlTextBox.Font.Size * minSizeRatio);
 			} //foreach
 		} // FormDisplay_Paint
 

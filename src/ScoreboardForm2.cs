@@ -188,7 +188,8 @@ namespace HSScoreKeeper
                 // The font is rescaled from its own current size on every paint, so the result
                 // settles once the reference string fills the box. For example, a box of 250x34
                 // with an extent of 100x17 gives ratios of 2.5 and 2, so the font size doubles.
-                tb.Font = new Font("Microsoft Sans Serif", tb.Font.Size * scaleRatio);
+                // A box of a hidden row has no size, and a font of size 0 cannot be made.
+                if (scaleRatio > 0) tb.Font = new Font("Microsoft Sans Serif", tb.Font.Size * scaleRatio);
             }
         }
 

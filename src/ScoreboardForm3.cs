@@ -176,6 +176,8 @@ namespace HSScoreKeeper
             // example, a 256 by 120 box with text measuring 128 by 40 gives ratios 2 and 3, so an
             // 8.25 point font becomes 16.5 points.
             calculatedRatio = Math.Min(textBoxHeightRatio, textBoxWidthRatio);
+            // A box of a hidden game has no size, and a font of size 0 cannot be made.
+            if (calculatedRatio <= 0) return textbox.Font;
 
             // The family is always Microsoft Sans Serif, whatever font the box had before; only
             // the size is carried over.

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Threading;
 using System.IO;
 using System.Windows.Forms;
 using iTextSharp.text;
@@ -45,6 +47,31 @@ namespace HSScoreKeeper.Tests
 			{
 				Assert.Equal("", Ui.Find<TextBox>(board, name).Text);
 			}
+		}
+
+		[Fact]
+		public void BoardsWithFewerSheetsThanColumnsPaint()
+		{
+			List<Exception> errors = new List<Exception>();
+			ThreadExceptionEventHandler record = (sender, e) => errors.Add(e.Exception);
+			Settings.Reset("NumberOfScoreSheets", 2);
+			Application.ThreadException += record;
+			try
+			{
+				foreach (Form board in new Form[] { new ScoreboardForm(), new ScoreboardForm2(), new ScoreboardForm3() })
+				{
+					((IScoreboard)board).Reset(new RegConfig());
+					board.Show();
+					board.Width += 50;
+					board.Refresh();
+					Application.DoEvents();
+				}
+			}
+			finally
+			{
+				Application.ThreadException -= record;
+			}
+			Assert.Empty(errors);
 		}
 
 		[Fact]
