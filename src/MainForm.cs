@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace HSScoreKeeper
 {
 	/// <summary>
-	/// The station's main window. Its menu opens the other windows, and it keeps the scoreboard
-	/// window that RegConfig.ScoreboardMode picks.
+	/// The station's main window: the score sheets side by side under a menu that opens the other
+	/// windows. It keeps the scoreboard window that RegConfig.ScoreboardMode picks.
 	/// </summary>
 	public class MainForm : Form
 	{
@@ -17,6 +17,7 @@ namespace HSScoreKeeper
 		private ToolStripMenuItem stationsMenuItem;
 		private ToolStripMenuItem toolsMenuItem;
 		private ToolStripMenuItem scoreboardMenuItem;
+		private TableLayoutPanel sheetsPanel;
 		private IContainer components = null;
 
 		private RegConfig regConfig = new RegConfig();
@@ -43,6 +44,7 @@ namespace HSScoreKeeper
 			this.stationsMenuItem = new ToolStripMenuItem();
 			this.toolsMenuItem = new ToolStripMenuItem();
 			this.scoreboardMenuItem = new ToolStripMenuItem();
+			this.sheetsPanel = new TableLayoutPanel();
 			this.mainMenu.SuspendLayout();
 			this.SuspendLayout();
 			//
@@ -71,9 +73,17 @@ namespace HSScoreKeeper
 			this.scoreboardMenuItem.Text = "Scoreboard";
 			this.scoreboardMenuItem.Click += new EventHandler(this.scoreboardMenuItem_Click);
 			//
+			// sheetsPanel
+			//
+			this.sheetsPanel.Dock = DockStyle.Fill;
+			this.sheetsPanel.Name = "sheetsPanel";
+			this.sheetsPanel.RowCount = 1;
+			this.sheetsPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+			//
 			// MainForm
 			//
 			this.ClientSize = new System.Drawing.Size(1000, 650);
+			this.Controls.Add(this.sheetsPanel);
 			this.Controls.Add(this.mainMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Name = "MainForm";
@@ -94,7 +104,7 @@ namespace HSScoreKeeper
 		/// Runs at start and again after Setup closes with Yes or OK. The settings go into the
 		/// DataAccess statics as SetupForm_FormClosing pushes them, the scoreboard window is made
 		/// anew for the mode, and the local database is brought up to date. A database that cannot
-		/// be opened is reported and Setup is opened.
+		/// be opened is reported and Setup is opened; otherwise the score sheets are made anew.
 		/// </summary>
 		private void StartUp()
 		{
@@ -135,6 +145,23 @@ namespace HSScoreKeeper
 				MessageBox.Show(ex.Message, "Local Database Error");
 				OpenSetup();
 				return;
+			}
+
+			while (sheetsPanel.Controls.Count > 0)
+			{
+				sheetsPanel.Controls[0].Dispose();
+			}
+			sheetsPanel.ColumnStyles.Clear();
+			sheetsPanel.ColumnCount = regConfig.NumberOfScoreSheets;
+			for (int n = 1; n <= regConfig.NumberOfScoreSheets; n++)
+			{
+				// In mode 2 the board faces away from the laptop, so its columns are mirrored.
+				int column = (regConfig.ScoreboardMode == 2) ? regConfig.NumberOfScoreSheets + 1 - n : n;
+				ScoreSheetPanel sheet = new ScoreSheetPanel(regConfig, scoreboard, (byte)column);
+				sheet.Dock = DockStyle.Fill;
+				sheet.Name = "sheet" + n;
+				sheetsPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F / regConfig.NumberOfScoreSheets));
+				sheetsPanel.Controls.Add(sheet, n - 1, 0);
 			}
 		}
 

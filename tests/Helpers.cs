@@ -142,7 +142,7 @@ namespace HSScoreKeeper.Tests
 				if (top.GetType() == messageText.DeclaringType)
 				{
 					messages.Add((string)messageText.GetValue(top));
-					top.Close();
+					top.DialogResult = DialogResult.OK;
 				}
 				else if (dialog != null)
 				{
