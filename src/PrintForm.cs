@@ -765,6 +765,7 @@ namespace HSScoreKeeper
 
 			PdfWriter writer = null;
 			Document document = null;
+			FileStream pdfStream = null;
 
 			ScoresheetReportPDF scoresheet = new ScoresheetReportPDF();
 
@@ -819,7 +820,8 @@ namespace HSScoreKeeper
 			{
 				// The PDF is written beside the leader board files, and a previous copy is
 				// overwritten. Creation fails while a viewer still holds the file open.
-				writer = PdfWriter.GetInstance(document, new FileStream(leaderBoardFilesPath + @"\Scoresheet.pdf", FileMode.Create));
+				pdfStream = new FileStream(leaderBoardFilesPath + @"\Scoresheet.pdf", FileMode.Create);
+				writer = PdfWriter.GetInstance(document, pdfStream);
 			}
 			catch
 			{
@@ -839,16 +841,17 @@ namespace HSScoreKeeper
 					playerID = Convert.ToString (dr["PlayerID"]);
 					gamesAL = dataDA.LoadPlayerGames (playerID);
 
-					// For single-up printing the counter starts at 0. For 3-up it starts at -1.
-					// The counter is passed in as i2up%3 and replaced by the value PrepareReport
-					// returns. A new page is started after the slot that gives remainder 2.
+					// For single-up printing the counter starts at -1, the flow, so each game
+					// is a sheet of its own. For 3-up it starts at 0, the left slot. The counter
+					// is passed in as i2up%3 and replaced by the value PrepareReport returns. A
+					// new page is started after the slot that gives remainder 2.
 					if (checkBox2Up.Checked == false )
 					{
-						i2up = 0;   // So we make a new page RIGHT away
+						i2up = -1;  // So each game flows onto a page of its own
 					}
 					else
 					{
-						i2up = -1;  // So we print 3 per output sheet
+						i2up = 0;   // So we print 3 per output sheet
 					}
 
 					foreach (RoundRobin rr in gamesAL)
@@ -891,6 +894,8 @@ namespace HSScoreKeeper
 				{
 					document.Close();
 					writer.Close();
+					// The iTextSharp.LGPLv2.Core port leaves the stream open when the writer closes.
+					pdfStream.Close();
 
 					System.Diagnostics.Process.Start (leaderBoardFilesPath + @"\Scoresheet.pdf");
 				}

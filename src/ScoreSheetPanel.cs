@@ -324,10 +324,12 @@ namespace HSScoreKeeper
 			string pdfFile = regConfig.LeaderFilesPath + @"\Scoresheet.pdf";
 			Document document = new Document(PageSize.Letter, 20, 20, 20, 20);
 			PdfWriter writer = null;
+			FileStream pdfStream = null;
 
 			try
 			{
-				writer = PdfWriter.GetInstance(document, new FileStream(pdfFile, FileMode.Create));
+				pdfStream = new FileStream(pdfFile, FileMode.Create);
+				writer = PdfWriter.GetInstance(document, pdfStream);
 			}
 			catch
 			{
@@ -338,6 +340,8 @@ namespace HSScoreKeeper
 			new ScoresheetReportPDF().PrepareReport(document, DataAccess.scorekeeperName, dataDA.TournamentName(),
 				currentClass.ClassID, court, game, players, scoreSheetDS, -1, writer);
 			document.Close();
+			// The iTextSharp.LGPLv2.Core port leaves the stream open when the writer closes.
+			pdfStream.Close();
 
 			try
 			{

@@ -91,6 +91,22 @@ namespace HSScoreKeeper.Tests
 			DataAccess.flatFilePath = Path.GetDirectoryName(local) + Path.DirectorySeparatorChar;
 		}
 
+		/// <summary>
+		/// Loads a game and records the calls, given as pairs of player number and CalledScore.
+		/// </summary>
+		public static Players Scored(DataAccess dataDA, string classID, string court, int game, params byte[] calls)
+		{
+			int gameID = dataDA.LoadGameID(classID, court, game);
+			Players players = dataDA.LoadPlayers(gameID, Class(classID));
+			dataDA.LoadScoresheet(gameID, players);
+			for (int i = 0; i < calls.Length; i += 2)
+			{
+				dataDA.AddScore(calls[i], (DataAccess.CalledScore)calls[i + 1]);
+			}
+			dataDA.LoadScoresheet(gameID, players);
+			return players;
+		}
+
 		public static TournamentClasses Class(string classID)
 		{
 			return new DataAccess().LoadClasses().Cast<TournamentClasses>().First(c => c.ClassID == classID);
