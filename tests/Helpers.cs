@@ -181,6 +181,20 @@ namespace HSScoreKeeper.Tests
 			return messages;
 		}
 
+		/// <summary>
+		/// Lets the windows' timers run until done is true, for at most eight seconds.
+		/// </summary>
+		public static bool Wait(Func<bool> done)
+		{
+			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+			while (!done() && watch.ElapsedMilliseconds < 8000)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+			return done();
+		}
+
 		public static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true).Single();

@@ -129,6 +129,7 @@ namespace HSScoreKeeper.Tests
 			Assert.Equal("-1,4,6,2,1,0,Sam", Db.Value(local, "SELECT Approved || ',' || Shoes || ',' || PlayerOnePoints || ',' || PlayerOneRingers"
 				+ " || ',' || PlayerTwoPoints || ',' || PlayerTwoRingers || ',' || ScorekeeperName FROM TournamentSinglesRR WHERE GameID = 1"));
 			Assert.Equal(0L, Db.Value(host, "SELECT COUNT(*) FROM ScoreSheet"));
+			Assert.True(Ui.Wait(() => Ui.Find<TextBox>(Ui.Open<ScoreboardForm>(), "p1s1Score").ForeColor == System.Drawing.Color.Black));
 		}
 
 		[Fact]

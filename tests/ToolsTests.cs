@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -48,17 +47,6 @@ namespace HSScoreKeeper.Tests
 			grid.Rows[row].Cells[0].Value = (short)1;
 		}
 
-		static bool Wait(Func<bool> done)
-		{
-			Stopwatch watch = Stopwatch.StartNew();
-			while (!done() && watch.ElapsedMilliseconds < 8000)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(50);
-			}
-			return done();
-		}
-
 		[Fact]
 		public void TheLeaderBoardShowsTheTickedClassesThenTheAdvertisement()
 		{
@@ -88,7 +76,7 @@ namespace HSScoreKeeper.Tests
 
 			TextBox page = Ui.Find<TextBox>(Ui.Open<LeaderBoardForm>(), "webBrowser");
 			Assert.Contains("**FINAL**", page.Text);
-			Assert.True(Wait(() => page.Text.Contains("Ringer & Stake Supply")));
+			Assert.True(Ui.Wait(() => page.Text.Contains("Ringer & Stake Supply")));
 		}
 
 		[Fact]
@@ -165,7 +153,7 @@ namespace HSScoreKeeper.Tests
 
 			Timer timerGrid = (Timer)typeof(PrintForm).GetField("timerGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tools);
 			timerGrid.Interval = 100;
-			Assert.True(Wait(() => classes.Rows[0].Cells["Reported"].Value.ToString() == "1"));
+			Assert.True(Ui.Wait(() => classes.Rows[0].Cells["Reported"].Value.ToString() == "1"));
 
 			Assert.Equal("1", classes.Rows[0].Cells["Selected"].Value.ToString());
 			Assert.Equal("0", classes.Rows[1].Cells["Selected"].Value.ToString());
