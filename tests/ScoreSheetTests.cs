@@ -165,6 +165,22 @@ namespace HSScoreKeeper.Tests
 		}
 
 		[Fact]
+		public void ClosingSetupStartsTheMainWindowAgain()
+		{
+			Start();
+			Ui.Answering(() => main.MainMenuStrip.Items["setupMenuItem"].PerformClick(), setup =>
+			{
+				Ui.Find<ComboBox>(setup, "ScoreSheetsCombo").SelectedItem = "3";
+				Ui.Find<ComboBox>(setup, "modeCombo").SelectedValue = "3";
+				Ui.Find<Button>(setup, "OKButton").PerformClick();
+			});
+
+			Assert.NotNull(Ui.Find<Control>(main, "sheet3"));
+			Assert.True(Ui.Open<ScoreboardForm2>().Visible);
+			Assert.Empty(Application.OpenForms.OfType<ScoreboardForm>());
+		}
+
+		[Fact]
 		public void ABoardFacingAwayShowsSheetOneInTheLastColumn()
 		{
 			Start("ScoreboardMode", 2);
