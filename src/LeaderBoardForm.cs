@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace HSScoreKeeper
@@ -11,17 +10,10 @@ namespace HSScoreKeeper
 	public class LeaderBoardForm : Form
 	{
 		private WebBrowser webBrowser;
-		private IContainer components = null;
 
 		public LeaderBoardForm()
 		{
 			InitializeComponent();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null)) components.Dispose();
-			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

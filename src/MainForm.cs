@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace HSScoreKeeper
@@ -18,7 +17,6 @@ namespace HSScoreKeeper
 		private ToolStripMenuItem toolsMenuItem;
 		private ToolStripMenuItem scoreboardMenuItem;
 		private TableLayoutPanel sheetsPanel;
-		private IContainer components = null;
 
 		private RegConfig regConfig = new RegConfig();
 		private DataAccess dataDA = new DataAccess();
@@ -27,12 +25,6 @@ namespace HSScoreKeeper
 		public MainForm()
 		{
 			InitializeComponent();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null)) components.Dispose();
-			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

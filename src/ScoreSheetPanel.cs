@@ -230,6 +230,7 @@ namespace HSScoreKeeper
 		private void loadButton_Click(object sender, EventArgs e)
 		{
 			TournamentClasses pickedClass = (TournamentClasses)classCombo.SelectedItem;
+			if (pickedClass == null) return;
 			string pickedCourt = Convert.ToString(courtCombo.SelectedValue);
 			int pickedGame = Convert.ToInt32(gameCombo.SelectedValue);
 			int pickedGameID = dataDA.LoadGameID(pickedClass.ClassID, pickedCourt, pickedGame);
