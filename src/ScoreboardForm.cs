@@ -573,6 +573,7 @@ namespace HSScoreKeeper {
 		public void Reset(RegConfig regConfig) {
 			// Resize columns
 			DisplayPanel.SuspendLayout();
+			DisplayPanel.ColumnStyles.Clear();
 
 			if (regConfig.NumberOfScoreSheets == 1) {
 				DisplayPanel.ColumnStyles.Insert(0, new ColumnStyle(SizeType.Percent, 100F));

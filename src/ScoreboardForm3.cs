@@ -621,8 +621,8 @@ namespace HSScoreKeeper
             this.DisplayPanel.Controls.Add(this.p1s3Score, 0, 2);
             this.DisplayPanel.Controls.Add(this.p1s2Score, 0, 1);
             this.DisplayPanel.Controls.Add(this.p1s1Score, 0, 0);
-            this.DisplayPanel.Controls.Add(this.p1s4Score, 2, 3);
-            this.DisplayPanel.Controls.Add(this.p2s4Score, 0, 3);
+            this.DisplayPanel.Controls.Add(this.p1s4Score, 0, 3);
+            this.DisplayPanel.Controls.Add(this.p2s4Score, 2, 3);
             this.DisplayPanel.Controls.Add(this.tableLayoutPanel1, 1, 0);
             this.DisplayPanel.Controls.Add(this.tableLayoutPanel2, 1, 1);
             this.DisplayPanel.Controls.Add(this.tableLayoutPanel3, 1, 2);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -72,6 +73,28 @@ namespace HSScoreKeeper.Tests
 				Application.ThreadException -= record;
 			}
 			Assert.Empty(errors);
+		}
+
+		[Fact]
+		public void AOneSheetBoardGivesTheHiddenColumnsNoWidth()
+		{
+			Settings.Reset("NumberOfScoreSheets", 1);
+			ScoreboardForm board = new ScoreboardForm();
+			board.Reset(new RegConfig());
+			board.Show();
+			Application.DoEvents();
+
+			int[] widths = Ui.Find<TableLayoutPanel>(board, "DisplayPanel").GetColumnWidths();
+			Assert.Equal(new[] { 0, 0, 0 }, widths.Skip(1));
+		}
+
+		[Fact]
+		public void TheModeFourBoardShowsPlayerOnesScoreInTheSameColumnForEverySheet()
+		{
+			ScoreboardForm3 board = new ScoreboardForm3();
+			TableLayoutPanel panel = Ui.Find<TableLayoutPanel>(board, "DisplayPanel");
+
+			Assert.Equal(panel.GetColumn(Ui.Find<TextBox>(board, "p1s1Score")), panel.GetColumn(Ui.Find<TextBox>(board, "p1s4Score")));
 		}
 
 		[Fact]
