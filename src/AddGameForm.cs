@@ -33,9 +33,9 @@ namespace HSScoreKeeper
         private void AddGameForm_Load(object sender, EventArgs e)
         {
             classesAL = dataDA.LoadClasses();
-            comboBoxClass.DataSource = classesAL;
             comboBoxClass.DisplayMember = "ClassID";
             comboBoxClass.ValueMember = "ClassID";
+            comboBoxClass.DataSource = classesAL;
 
             // Only a value of 1 turns on the host database check.
             if (regConfig.UsingHostDB == 1)

@@ -198,7 +198,7 @@ namespace HSScoreKeeper
                 }
 
                 // Whitespace-only locations are not saved and take no slot number.
-                if (dgvr.Cells[0].Value.ToString().Trim() != "")
+                if (Convert.ToString(dgvr.Cells[0].Value).Trim() != "")
                 {
                     i++;
 

@@ -181,6 +181,43 @@ namespace HSScoreKeeper.Tests
 		}
 
 		[Fact]
+		public void AddGameListsTheEntrantsOfTheFirstClass()
+		{
+			Start();
+			int players = 0;
+			Ui.Answering(() => main.MainMenuStrip.Items["addGameMenuItem"].PerformClick(), addGame =>
+			{
+				players = Ui.Find<ComboBox>(addGame, "comboBoxPlayerOne").Items.Count;
+				addGame.DialogResult = DialogResult.Cancel;
+			});
+
+			// Class A's four entrants and the pacer.
+			Assert.Equal(5, players);
+		}
+
+		[Fact]
+		public void LoadStationsClosesWithOKAndKeepsTheStations()
+		{
+			Start("Station1", "/stations/one.mdb");
+			int shown = 0;
+			Ui.Answering(() => main.MainMenuStrip.Items["stationsMenuItem"].PerformClick(), stations =>
+			{
+				// A window still open after OK is cancelled, and counted.
+				if (shown++ == 0)
+				{
+					Ui.Find<Button>(stations, "buttonSaveClose").PerformClick();
+				}
+				else
+				{
+					stations.DialogResult = DialogResult.Cancel;
+				}
+			});
+
+			Assert.Equal(1, shown);
+			Assert.Equal("/stations/one.mdb", Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Dalretor\HSScorekeeper").GetValue("Station1"));
+		}
+
+		[Fact]
 		public void ABoardFacingAwayShowsSheetOneInTheLastColumn()
 		{
 			Start("ScoreboardMode", 2);
