@@ -180,7 +180,10 @@ namespace HSScoreKeeper
 		{
 			using (AddGameForm addGameForm = new AddGameForm(regConfig, dataDA))
 			{
-				addGameForm.ShowDialog(this);
+				if (addGameForm.ShowDialog(this) == DialogResult.OK)
+				{
+					LoadClassLists();
+				}
 			}
 		}
 
@@ -188,7 +191,21 @@ namespace HSScoreKeeper
 		{
 			using (SyncForm syncForm = new SyncForm(regConfig, dataDA))
 			{
-				syncForm.ShowDialog(this);
+				if (syncForm.ShowDialog(this) == DialogResult.Yes)
+				{
+					LoadClassLists();
+				}
+			}
+		}
+
+		/// <summary>
+		/// After a download or an added game every score sheet reads its lists anew.
+		/// </summary>
+		private void LoadClassLists()
+		{
+			foreach (ScoreSheetPanel sheet in sheetsPanel.Controls)
+			{
+				sheet.LoadClassList();
 			}
 		}
 

@@ -205,9 +205,22 @@ namespace HSScoreKeeper
 
 		private void ScoreSheetPanel_Load(object sender, EventArgs e)
 		{
+			LoadClassList();
+		}
+
+		/// <summary>
+		/// Reads the class list, and the first class's courts and games, from the database anew.
+		/// A game already loaded stays on the sheet.
+		/// </summary>
+		public void LoadClassList()
+		{
 			classCombo.DataSource = dataDA.LoadClasses();
 			classCombo.DisplayMember = "ClassName";
 			classCombo.ValueMember = "ClassID";
+			if (classCombo.SelectedItem != null)
+			{
+				classCombo_SelectedIndexChanged(classCombo, EventArgs.Empty);
+			}
 		}
 
 		private void classCombo_SelectedIndexChanged(object sender, EventArgs e)

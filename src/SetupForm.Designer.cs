@@ -165,7 +165,6 @@ namespace HSScoreKeeper
             // modeCombo
             // 
             this.modeCombo.FormattingEnabled = true;
-            this.modeCombo.ItemHeight = 13;
             this.modeCombo.Location = new System.Drawing.Point(117, 195);
             this.modeCombo.Name = "modeCombo";
             this.modeCombo.Size = new System.Drawing.Size(237, 21);

@@ -196,6 +196,23 @@ namespace HSScoreKeeper.Tests
 		}
 
 		[Fact]
+		public void AGameAddedOnANewCourtIsListedOnTheOtherSheets()
+		{
+			Start();
+			Load(1, "A", "1", "1");
+			Ui.Answering(() => main.MainMenuStrip.Items["addGameMenuItem"].PerformClick(), addGame =>
+			{
+				Ui.Find<TextBox>(addGame, "textBoxCourt").Text = "9";
+				Ui.Find<TextBox>(addGame, "textBoxGame").Text = "1";
+				Ui.Find<ComboBox>(addGame, "comboBoxPlayerTwo").SelectedIndex = 1;
+				Ui.Find<Button>(addGame, "buttonOK").PerformClick();
+			});
+
+			Assert.Contains("9", Ui.Find<ComboBox>(Sheet(2), "courtCombo").Items.Cast<ControlLoader>().Select(c => c.ID));
+			Assert.StartsWith("Alan Brooks", Ui.Find<Label>(Sheet(1), "p1NameLabel").Text);
+		}
+
+		[Fact]
 		public void LoadStationsClosesWithOKAndKeepsTheStations()
 		{
 			Start("Station1", "/stations/one.mdb");
