@@ -66,6 +66,12 @@ namespace HSScoreKeeper
                 return;
             }
 
+            if (comboBoxPlayerOne.SelectedValue == null || comboBoxPlayerTwo.SelectedValue == null)
+            {
+                MessageBox.Show("Invalid Player");
+                return;
+            }
+
             // Compares PlayerIDs, ignoring case, rather than the displayed names.
             if (String.Compare(comboBoxPlayerOne.SelectedValue.ToString(), comboBoxPlayerTwo.SelectedValue.ToString(), true) == 0)
             {

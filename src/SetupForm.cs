@@ -145,13 +145,21 @@ namespace HSScoreKeeper
                 e.Cancel = true;
             }
 
-            // On Cancel nothing below runs, but regConfig.ScoreSize and a cleared UsingHostDB were
-            // already written above, and ScoreSheetsCombo_SelectedValueChanged may have written
-            // NumberOfScoreSheets. The bail-outs above return before this point, but the two
-            // remote-host checks only set e.Cancel, so when DialogResult is not Cancel these
-            // fields are still copied even though the form stays open.
-            if (DialogResult != System.Windows.Forms.DialogResult.Cancel)
+            // On Cancel no field below is copied, but regConfig.ScoreSize and a cleared UsingHostDB
+            // were already written above, and ScoreSheetsCombo_SelectedValueChanged may have
+            // written NumberOfScoreSheets. Nor are they copied while one of the remote-host checks
+            // keeps the form open. Either way the DataAccess statics, which the path fields move
+            // while the form is open, go back to the saved paths.
+            if (DialogResult != System.Windows.Forms.DialogResult.Cancel && !e.Cancel)
             {
+                short sheets;
+                if (!Int16.TryParse(ScoreSheetsCombo.Text, out sheets))
+                {
+                    MessageBox.Show("Scoresheets is not numeric");
+                    e.Cancel = true;
+                    return;
+                }
+
                 // Check each registry value for a change
                 if (regConfig.LocalDBName != LocalPathText.Text)
                 {
@@ -226,8 +234,8 @@ namespace HSScoreKeeper
                 }
 
                 // The fields from here on are copied without the change check, so editing only
-                // these leaves the result as OK rather than Yes. This throws if the sheet count
-                // text is not numeric, and the combo accepts typed text.
+                // these leaves the result as OK rather than Yes. The sheet count text was checked
+                // as numeric above, since the combo accepts typed text.
                 regConfig.NumberOfScoreSheets = Convert.ToInt16(ScoreSheetsCombo.Text);
                 regConfig.ScorekeeperName = ScorekeeperText.Text;
                 regConfig.ColorColumnOne = Color1Button.BackColor.ToArgb();
@@ -253,6 +261,11 @@ namespace HSScoreKeeper
                 {
                     DialogResult = System.Windows.Forms.DialogResult.Yes;
                 }
+            }
+            else
+            {
+                DataAccess.dbConnectString = regConfig.LocalDBName;
+                DataAccess.dbRemoteConnectString = regConfig.HostDBName;
             }
         }
 

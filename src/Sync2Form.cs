@@ -50,7 +50,7 @@ namespace HSScoreKeeper
             {
                 // On first run the key is created and no stations are listed, so the OK button can
                 // later open the key for writing.
-                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Dalretor\HSScorekeeper");
+                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Dalretor\HSScorekeeper").Close();
             }
             else
             {
@@ -121,10 +121,14 @@ namespace HSScoreKeeper
                 ofg.Filter = "Access Files (*.mdb; *.accdb)|*.mdb; *.accdb";
                 ofg.ShowDialog();
 
-                // Cancelling the dialog leaves FileName empty, so the grid is left as it was.
+                // Cancelling the dialog leaves FileName empty, so the grid is left as it was. A
+                // path picked on the new row at the bottom goes into a row added for it.
                 if (ofg.FileName.Trim() != "")
                 {
-                    dGVMachines.Rows.Add();
+                    if (dGVMachines.Rows[e.RowIndex].IsNewRow)
+                    {
+                        dGVMachines.Rows.Add();
+                    }
                     dGVMachines.Rows[e.RowIndex].Cells[0].Value = ofg.FileName;
                 }
             }

@@ -66,8 +66,14 @@ namespace HSScoreKeeper
 			if( this.DialogResult == DialogResult.Yes )
 			{
 				// Runs on every close, not only from the Yes button, so a Yes result set in code
-				// also starts the download. SelectedValue is only bound when the class list was
-				// non-empty, and the download overwrites local data.
+				// also starts the download. SelectedValue is null when the list was empty or the
+				// typed class matches none, and the download overwrites local data.
+				if( comboBoxClass.SelectedValue == null )
+				{
+					MessageBox.Show( "Invalid Class" );
+					e.Cancel = true;
+					return;
+				}
 				dataDA.DownloadFromHost( comboBoxClass.SelectedValue.ToString() );
 			}
 		}

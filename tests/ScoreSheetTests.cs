@@ -212,6 +212,84 @@ namespace HSScoreKeeper.Tests
 			Assert.StartsWith("Alan Brooks", Ui.Find<Label>(Sheet(1), "p1NameLabel").Text);
 		}
 
+		/// <summary>
+		/// Presses a dialog's button once the handler has returned, so that the message box it
+		/// shows is answered too. A dialog whose button throws is closed, so the test goes on.
+		/// </summary>
+		static void Press(Form dialog, string button)
+		{
+			dialog.BeginInvoke((Action)(() =>
+			{
+				try
+				{
+					Ui.Find<Button>(dialog, button).PerformClick();
+				}
+				catch
+				{
+					dialog.Dispose();
+				}
+			}));
+		}
+
+		[Fact]
+		public void AddGameAndDownloadAskAgainWhenNoPlayerOrClassIsPicked()
+		{
+			Start();
+			int shown = 0;
+			List<string> messages = Ui.Answering(() => main.MainMenuStrip.Items["addGameMenuItem"].PerformClick(), addGame =>
+			{
+				if (shown++ > 0)
+				{
+					addGame.DialogResult = DialogResult.Cancel;
+					return;
+				}
+				Ui.Find<TextBox>(addGame, "textBoxCourt").Text = "9";
+				Ui.Find<TextBox>(addGame, "textBoxGame").Text = "1";
+				Ui.Find<ComboBox>(addGame, "comboBoxPlayerOne").SelectedIndex = -1;
+				Press(addGame, "buttonOK");
+			});
+			shown = 0;
+			messages.AddRange(Ui.Answering(() => main.MainMenuStrip.Items["downloadMenuItem"].PerformClick(), download =>
+			{
+				if (shown++ > 0)
+				{
+					download.DialogResult = DialogResult.Cancel;
+					return;
+				}
+				// A typed class that matches none leaves no class picked.
+				Ui.Find<ComboBox>(download, "comboBoxClass").SelectedIndex = -1;
+				Press(download, "buttonYes");
+			}));
+
+			Assert.Equal(new[] { "Invalid Player", "Invalid Class" }, messages);
+			Assert.Equal(0L, Db.Value(local, "SELECT COUNT(*) FROM TournamentSinglesRR WHERE Court = '9'"));
+		}
+
+		[Fact]
+		public void SetupAsksForANumericSheetCountAndItsCancelKeepsTheSavedDatabase()
+		{
+			Start();
+			int shown = 0;
+			List<string> messages = Ui.Answering(() => main.MainMenuStrip.Items["setupMenuItem"].PerformClick(), setup =>
+			{
+				if (shown++ == 0)
+				{
+					Ui.Find<ComboBox>(setup, "ScoreSheetsCombo").Text = "two";
+					Press(setup, "OKButton");
+				}
+				else
+				{
+					Ui.Find<TextBox>(setup, "LocalPathText").Text = "/elsewhere/Local.mdb";
+					Ui.Find<Button>(setup, "CancelButton").PerformClick();
+				}
+			});
+
+			Assert.Equal(new[] { "Scoresheets is not numeric" }, messages);
+			Assert.Equal(2, shown);
+			Assert.Equal(local, DataAccess.dbConnectString);
+			Assert.Equal(2, new RegConfig().NumberOfScoreSheets);
+		}
+
 		[Fact]
 		public void LoadStationsClosesWithOKAndKeepsTheStations()
 		{
