@@ -709,11 +709,10 @@ namespace HSScoreKeeper
 				XXX.P1ID = dbReader.GetString(0);
 				XXX.P2ID = dbReader.GetString(1);
 				Shoes = dbReader.GetInt16(2);
-				// String.Trim returns a new string, so these calls leave P1ID and P2ID exactly as
-				// read. The "PPPPPP" comparisons below therefore rely on the stored ID having no
-				// padding.
-				XXX.P1ID.Trim();
-				XXX.P2ID.Trim();
+				// Trailing padding is dropped, so the "PPPPPP" comparisons below and the trimmed
+				// entrant queries match the stored ID.
+				XXX.P1ID = XXX.P1ID.Trim();
+				XXX.P2ID = XXX.P2ID.Trim();
 				dbReader.Close();
 
 				// A pacer has no Players row, so its name is fixed and its handicap is 0. Without
@@ -2372,10 +2371,10 @@ namespace HSScoreKeeper
 						// Ringer percentage is rounded to 2 places. For example, 17 ringers in 40
 						// shoes gives 42.50.
 						pRow["RingerPercent"] = Math.Round(Convert.ToDecimal(Rgrs*100)/Shoes, 2);
-						// Rgrs*100/Shoes uses integer division, so the value is truncated before
-						// the entry average is subtracted. For example, 17 ringers in 40 shoes
-						// gives 42, and an entry average of 40.5 then gives 1.5.
-						pRow["OverAverage"] = ((Rgrs*100/Shoes) - EntAvg);
+						// The entry average is subtracted from the unrounded ringer percentage.
+						// For example, 17 ringers in 40 shoes gives 42.5, and an entry average of
+						// 40.5 then gives 2.
+						pRow["OverAverage"] = ((Convert.ToDecimal(Rgrs*100)/Shoes) - EntAvg);
 					}
 					else
 					{
@@ -2515,6 +2514,7 @@ namespace HSScoreKeeper
 				if (dataArr[0] != "S")
 				{
 					//not a scoresheet record - error
+					txtReader.Close();
 					return -2;
 				}
 				players.Shoes = Convert.ToInt32(dataArr[2]);
@@ -2545,6 +2545,7 @@ namespace HSScoreKeeper
 				}
 				catch
 				{
+					txtReader.Close();
 					return -3;
 				}
 			
@@ -2672,6 +2673,7 @@ namespace HSScoreKeeper
 					if (dataArr[0] != "D")
 					{
 						//not a scoresheet detail record - error
+						txtReader.Close();
 						return -4;
 					}
 					try
@@ -2685,6 +2687,7 @@ namespace HSScoreKeeper
 					}
 					catch
 					{
+						txtReader.Close();
 						return -5;
 					}
 				}

@@ -58,7 +58,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						using2UpPrint = 0;
 					}
 					else if( RegKey.GetValue( @"Using2UpPrint" ) == null )
@@ -106,7 +106,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						usingFlatFiles = 0;
 					}
 					else if( RegKey.GetValue( @"UsingFlatFiles" ) == null )
@@ -148,7 +148,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						usingHostDB = 0;
 					}
 					else if( RegKey.GetValue( @"UsingHostDB" ) == null )
@@ -192,7 +192,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						hostFilePath = @"";
 					}
 					else if( RegKey.GetValue( @"HostFilePath" ) == null )
@@ -236,7 +236,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						hostDBName = @"";
 					}
 					else if( RegKey.GetValue( @"HostDBName" ) == null )
@@ -278,7 +278,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Default path used when the key or value is absent.
 						localDBName = @"C:\HSScorekeeperData\HSMaster.mdb";
 					}
@@ -321,7 +321,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						leaderFilesPath = @"C:\HSScorekeeperData\";
 					}
 					else if( RegKey.GetValue( @"LeaderFilesPath" ) == null )
@@ -347,11 +347,11 @@ namespace HSScoreKeeper
 					leaderFilesPath = leaderFilesPath.Substring( 0, ( leaderFilesPath.Length - 1 ) );
 				}
 
-				// An empty path, such as a stored "\" or "", falls back to the default. That
-				// default keeps its backslash until the next get strips it.
+				// An empty path, such as a stored "\" or "", falls back to the default, also
+				// without its trailing separator.
 				if( leaderFilesPath.Length == 0 )
 				{
-					leaderFilesPath = @"C:\HSScorekeeperData\";
+					leaderFilesPath = @"C:\HSScorekeeperData";
 				}
 
 				return leaderFilesPath;
@@ -380,7 +380,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						currentTournament = @"";
 					}
 					else if( RegKey.GetValue( @"CurrentTournament" ) == null )
@@ -422,7 +422,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						currentLeague = @"<none>";
 					}
 					else if( RegKey.GetValue( @"CurrentLeague" ) == null )
@@ -464,7 +464,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						scorekeeperName = @"";
 					}
 					else if( RegKey.GetValue( @"ScorekeeperName" ) == null )
@@ -506,7 +506,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Default of 3 score sheets when nothing is stored.
 						numberOfScoreSheets = 3;
 					}
@@ -549,7 +549,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Default score size of 64 when nothing is stored.
 						scoreSize = 64;
 					}
@@ -593,7 +593,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// -1 is the default when no colour is stored. Because it is not 0, the
 						// default is cached and not read again.
 						colorColumnOne = -1;
@@ -637,7 +637,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						colorColumnTwo = -1;
 					}
 					else if( RegKey.GetValue( @"ColorColumnTwo" ) == null )
@@ -679,7 +679,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						colorColumnThree = -1;
 					}
 					else if( RegKey.GetValue( @"ColorColumnThree" ) == null )
@@ -721,7 +721,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						colorColumnFour = -1;
 					}
 					else if( RegKey.GetValue( @"ColorColumnFour" ) == null )
@@ -763,7 +763,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Printing is on by default (1) when nothing is stored.
 						printerEnabled = 1;
 					}
@@ -806,7 +806,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Flashing is on by default (1) when nothing is stored.
 						flashingEnabled = 1;
 					}
@@ -849,7 +849,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Scoreboard mode defaults to 2 when nothing is stored.
 						scoreboardMode = 2;
 					}
@@ -892,7 +892,7 @@ namespace HSScoreKeeper
 					RegistryKey RegKey = Registry.CurrentUser.OpenSubKey( @"SOFTWARE\Dalretor\HSScorekeeper", false );
 					if( RegKey == null )
 					{
-						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" );
+						Registry.CurrentUser.CreateSubKey( @"SOFTWARE\Dalretor\HSScorekeeper" ).Close();
 						// Off by default (0), like the other Using flags.
 						usingHSMasterDB = 0;
 					}
