@@ -887,7 +887,7 @@ namespace HSScoreKeeper
 			}
 
 			// The document is only closed and opened in the viewer when at least one game fell in
-			// the range.
+			// the range. Otherwise it has no page to close with, and only the file is released.
 			if (iPrints >0)
 			{
 				try
@@ -903,6 +903,10 @@ namespace HSScoreKeeper
 				{
 					MessageBox.Show ("Unable to open Scoresheet report.  Check taskbar to make sure the previous PDF Viewer is not open", "Report Error");
 				}
+			}
+			else
+			{
+				pdfStream.Close();
 			}
 		}
 
@@ -932,6 +936,7 @@ namespace HSScoreKeeper
 			}
 			catch
 			{
+				templateFile.Close ();
 				MessageBox.Show ("Unable to open LeaderBoard.html.  You may not have permissions to write to this location", "Error");
 				return 0;
 			}
@@ -1005,6 +1010,8 @@ namespace HSScoreKeeper
 					}
 					catch
 					{
+						templateFile.Close ();
+						leaderboardFile.Close ();
 						MessageBox.Show("<!--leaderboard tag in LeaderBoardTemplate.html is invalid ", "Error");
 						return 0 ;
 					}
@@ -1035,6 +1042,8 @@ namespace HSScoreKeeper
 					}
 					catch
 					{
+						templateFile.Close ();
+						leaderboardFile.Close ();
 						MessageBox.Show("<!--advertisement tag in LeaderBoardTemplate.html is invalid ", "Error");
 						return 0 ;
 					}
@@ -1052,6 +1061,7 @@ namespace HSScoreKeeper
 				}
 				catch
 				{
+					templateFile.Close ();
 					MessageBox.Show("Unable to Build Leader Board File.  Permissions may not allow writing to this folder", "Error");
 					return 0;
 				}
@@ -1069,10 +1079,10 @@ namespace HSScoreKeeper
 					class_id = dr["Class"].ToString ();
 					class_name = dr["ClassName"].ToString ();
 
-					// This looks the row up again in the same grid table, not in statsDS. A class
-					// is marked FINAL when Reported equals Games, for example 15 of 15. If the
-					// conversion fails, isFinal keeps the value from the previous class.
-					DataRow[] foundRows = dataDT.Select("Class = '" + class_id.Replace("'", "''") + "'");
+					// This looks the row up in the statistics just read, not in the grid, which
+					// may be older. A class is marked FINAL when Reported equals Games, for example
+					// 15 of 15. A class that is not found or does not convert is not FINAL.
+					DataRow[] foundRows = dt.Select("Class = '" + class_id.Replace("'", "''") + "'");
 				
 					try
 					{
@@ -1087,7 +1097,7 @@ namespace HSScoreKeeper
 					}
 					catch
 					{
-						;
+						isFinal = false;
 					}
 
 					if (Convert.ToInt16 (dr["Selected"]) == 1)
@@ -1246,7 +1256,17 @@ namespace HSScoreKeeper
 
 			// Only files ending in "-U.txt" are picked up. Once loaded, each is renamed to .csv so
 			// the next tick does not load it again.
-			string[] files = Directory.GetFiles(scoresheetsFilePath, "*-U.txt");
+			// A folder that cannot be read is listed, and the next tick tries it again.
+			string[] files = null;
+			try
+			{
+				files = Directory.GetFiles(scoresheetsFilePath, "*-U.txt");
+			}
+			catch
+			{
+				listView1.Items.Add ("** ERROR Opening folder: " + scoresheetsFilePath + " **.");
+				return;
+			}
 
 			foreach (string file in files)
 			{

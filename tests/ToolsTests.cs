@@ -116,6 +116,14 @@ namespace HSScoreKeeper.Tests
 			Assert.True(File.Exists(Path.Combine(folder, "2-U.txt")));
 			Assert.Equal("-1,3,1", Db.Value(master, "SELECT Approved || ',' || PlayerOnePoints || ',' || PlayerTwoPoints FROM TournamentSinglesRR WHERE GameID = 1"));
 			Assert.Equal(2L, Db.Value(master, "SELECT COUNT(*) FROM ScoreSheet WHERE GameID = 1"));
+
+			// A score file folder that cannot be read is listed, and the window stays.
+			Ui.CloseAll();
+			Open("HostFilePath", folder + "/missing/");
+			Ui.Find<TabControl>(tools, "tabTools").SelectedIndex = 1;
+			Ui.Find<Button>(tools, "buttonMonitor").PerformClick();
+			Assert.Equal(new[] { "** ERROR Opening folder: " + folder + "/missing/ **." },
+				Ui.Find<ListView>(tools, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
 		}
 
 		int PrintedPages(bool threeUp, string from, string thru)
@@ -138,6 +146,9 @@ namespace HSScoreKeeper.Tests
 			Tick(Ui.Find<DataGridView>(tools, "dataGVPlayers"), 0);
 
 			Assert.Equal(2, PrintedPages(false, "1", "2"));
+			// A range with no game leaves the file free for the next print.
+			Ui.Find<TextBox>(tools, "textBoxFrom").Text = "7";
+			Ui.Answering(() => Ui.Find<Button>(tools, "buttonPrint").PerformClick());
 			Assert.Equal(1, PrintedPages(false, "3", "3"));
 			Assert.Equal(1, PrintedPages(true, "1", "3"));
 			Assert.Equal(2, PrintedPages(true, "1", "End"));
