@@ -500,10 +500,11 @@ namespace HSScoreKeeper {
 		} // Update
 
 		/// <summary>
-		/// Closing only hides the form, so the same instance can still receive Update and Reset
-		/// calls.
+		/// Closing by the user only hides the form, so the same instance can still receive Update
+		/// and Reset calls. An application exit or a shutdown closes it.
 		/// </summary>
 		private void FormDisplay_FormClosing(object sender, FormClosingEventArgs e) {
+			if (e.CloseReason != CloseReason.UserClosing) return;
 			e.Cancel = true;
 			this.Hide();
 		}

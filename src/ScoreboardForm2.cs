@@ -111,8 +111,9 @@ namespace HSScoreKeeper
 
         private void FormDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the window, so this instance keeps taking updates and can be
-            // shown again.
+            // Closing by the user only hides the window, so this instance keeps taking updates
+            // and can be shown again. An application exit or a shutdown closes it.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
@@ -196,6 +197,7 @@ namespace HSScoreKeeper
         public void Reset(RegConfig regConfig)
         {
             DisplayPanel.SuspendLayout();
+            DisplayPanel.RowStyles.Clear();
 
             // Rows with 0 percent hide the games beyond the count. Any count other than 1, 2 or 4
             // shows three rows.

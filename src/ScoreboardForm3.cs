@@ -169,6 +169,7 @@ namespace HSScoreKeeper
             // whatever size the last call produced.
             Graphics graphics = textbox.CreateGraphics();
             SizeF sizeOfString = graphics.MeasureString(text, textbox.Font);
+            graphics.Dispose();
 
             textBoxHeightRatio = textbox.Height / sizeOfString.Height;
             textBoxWidthRatio = textbox.Width / sizeOfString.Width;
@@ -193,6 +194,7 @@ namespace HSScoreKeeper
             // Layout is suspended so the row, column and colour changes are applied in a single
             // pass when it resumes.
             DisplayPanel.SuspendLayout();
+            DisplayPanel.RowStyles.Clear();
 
             // One row style is inserted at each of the first four positions, so only rows whose
             // sheet is in use get height. For example, two sheets give 50, 50, 0, 0.
@@ -504,8 +506,10 @@ namespace HSScoreKeeper
         /// <param name="e">The event arguments.</param>
         private void FormDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form only hidden, so the same instance and its timer
-            // stay alive and can be shown and updated again.
+            // Closing by the user is cancelled and the form only hidden, so the same instance and
+            // its timer stay alive and can be shown and updated again. An application exit or a
+            // shutdown closes it.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
         }
