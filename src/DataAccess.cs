@@ -2508,9 +2508,9 @@ namespace HSScoreKeeper
 				//update scoresheet and tournamentsinglesrr tables
 				fileRecord = txtReader.ReadLine();
 				// Field layout: S, GameID, shoes, P1 ID, P1 points, P1 ringers, P2 ID, P2 points,
-				// P2 ringers, scorekeeper, league. An empty file makes fileRecord null and Split
-				// throws.
-				dataArr = fileRecord.Split(new Char[] {','});
+				// P2 ringers, scorekeeper, league. An empty file reads as an empty first line, which
+				// is not a scoresheet record.
+				dataArr = (fileRecord ?? "").Split(new Char[] {','});
 				if (dataArr[0] != "S")
 				{
 					//not a scoresheet record - error
