@@ -234,9 +234,9 @@ namespace HSScoreKeeper
                 }
 
                 // The fields from here on are copied without the change check, so editing only
-                // these leaves the result as OK rather than Yes. The sheet count text was checked
-                // as numeric above, since the combo accepts typed text.
-                regConfig.NumberOfScoreSheets = Convert.ToInt16(ScoreSheetsCombo.Text);
+                // these leaves the result as OK rather than Yes. The sheet count is the one parsed
+                // above, since the combo accepts typed text.
+                regConfig.NumberOfScoreSheets = sheets;
                 regConfig.ScorekeeperName = ScorekeeperText.Text;
                 regConfig.ColorColumnOne = Color1Button.BackColor.ToArgb();
                 regConfig.ColorColumnTwo = Color2Button.BackColor.ToArgb();
