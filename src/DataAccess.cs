@@ -688,7 +688,7 @@ namespace HSScoreKeeper
 		public  Players LoadPlayers(int GameID, TournamentClasses Class)
 		{
 			OleDbDataReader dbReader = null;
-			Players XXX = new Players();
+			Players players = new Players();
 			String playCmd = null;
 			int Shoes = 0;
 
@@ -706,36 +706,36 @@ namespace HSScoreKeeper
 				// Assumes the GameID exists. If it does not, GetString throws because Read found
 				// no row.
 				dbReader.Read();
-				XXX.P1ID = dbReader.GetString(0);
-				XXX.P2ID = dbReader.GetString(1);
+				players.P1ID = dbReader.GetString(0);
+				players.P2ID = dbReader.GetString(1);
 				Shoes = dbReader.GetInt16(2);
 				// Trailing padding is dropped, so the "PPPPPP" comparisons below and the trimmed
 				// entrant queries match the stored ID.
-				XXX.P1ID = XXX.P1ID.Trim();
-				XXX.P2ID = XXX.P2ID.Trim();
+				players.P1ID = players.P1ID.Trim();
+				players.P2ID = players.P2ID.Trim();
 				dbReader.Close();
 
 				// A pacer has no Players row, so its name is fixed and its handicap is 0. Without
 				// this branch, the entrant query would return no row.
-				if (XXX.P1ID == "PPPPPP")
+				if (players.P1ID == "PPPPPP")
 				{
-					XXX.P1FirstName = "Pacer";
-					XXX.P1LastName = "Pacer";
-					XXX.P1Handicap = 0;
+					players.P1FirstName = "Pacer";
+					players.P1LastName = "Pacer";
+					players.P1Handicap = 0;
 				}
 				else
 				{
 					playCmd = "SELECT FirstName, LastName, RingerPercent ";
 					playCmd += " FROM Players p";
 					playCmd += " INNER JOIN TournamentEntrants te ON te.PlayerID = p.PlayerID";
-					playCmd = playCmd + " WHERE TRIM(p.PlayerID) = '" + SqlText(XXX.P1ID) + "'";
+					playCmd = playCmd + " WHERE TRIM(p.PlayerID) = '" + SqlText(players.P1ID) + "'";
 					playCmd = playCmd + " AND te.SanctionID = '" + SqlText(Class.SanctionID) + "'";
 					playCmd = playCmd + " AND TRIM(te.ClassID) = '" + SqlText(Class.ClassID) + "'";
 					dbCmd.CommandText = playCmd;
 					dbReader = dbCmd.ExecuteReader();
 					dbReader.Read();
-					XXX.P1FirstName = dbReader.GetString(0);
-					XXX.P1LastName = dbReader.GetString(1);
+					players.P1FirstName = dbReader.GetString(0);
+					players.P1LastName = dbReader.GetString(1);
 					// When the class handicap percentage is 0, P1Handicap keeps whatever value the
 					// Players object started with.
 					if (Class.Handicap != 0)
@@ -744,35 +744,35 @@ namespace HSScoreKeeper
 						// %. For example, high 60, player 40, 40 shoes and an 80% class give 20 ×
 						// 0.96 = 19.2, which becomes 19. Convert.ToInt32 rounds halves to the
 						// nearest even number, so 18.5 becomes 18.
-						XXX.P1Handicap = Convert.ToInt32((Class.HighPercent - dbReader.GetFloat(2)) *
+						players.P1Handicap = Convert.ToInt32((Class.HighPercent - dbReader.GetFloat(2)) *
 							(float)(0.0003 * Shoes * Class.Handicap));
 					}
 				
 					dbReader.Close();
 				}
 
-				if (XXX.P2ID == "PPPPPP")
+				if (players.P2ID == "PPPPPP")
 				{
-					XXX.P2FirstName = "Pacer";
-					XXX.P2LastName = "Pacer";
-					XXX.P2Handicap = 0;
+					players.P2FirstName = "Pacer";
+					players.P2LastName = "Pacer";
+					players.P2Handicap = 0;
 				}
 				else
 				{
 					playCmd = "SELECT FirstName, LastName, RingerPercent ";
 					playCmd += " FROM Players p";
 					playCmd += " INNER JOIN TournamentEntrants te ON te.PlayerID = p.PlayerID";
-					playCmd = playCmd + " WHERE TRIM(p.PlayerID) = '" + SqlText(XXX.P2ID) + "'";
+					playCmd = playCmd + " WHERE TRIM(p.PlayerID) = '" + SqlText(players.P2ID) + "'";
 					playCmd = playCmd + " AND te.SanctionID = '" + SqlText(Class.SanctionID) + "'";
 					playCmd = playCmd + " AND TRIM(te.ClassID) = '" + SqlText(Class.ClassID) + "'";
 					dbCmd.CommandText = playCmd;
 					dbReader = dbCmd.ExecuteReader();
 					dbReader.Read();
-					XXX.P2FirstName = dbReader.GetString(0);
-					XXX.P2LastName = dbReader.GetString(1);
+					players.P2FirstName = dbReader.GetString(0);
+					players.P2LastName = dbReader.GetString(1);
 					if (Class.Handicap != 0)
 					{
-						XXX.P2Handicap = Convert.ToInt32((Class.HighPercent - dbReader.GetFloat(2)) *
+						players.P2Handicap = Convert.ToInt32((Class.HighPercent - dbReader.GetFloat(2)) *
 							(float)(0.0003 * Shoes * Class.Handicap));
 					}
 					dbReader.Close();
@@ -780,24 +780,24 @@ namespace HSScoreKeeper
 			
 				// Only the difference is given, and only to the weaker player. For example,
 				// handicaps of 19 and 7 become 12 and 0. Equal handicaps cancel to 0 and 0.
-				if (XXX.P1Handicap > XXX.P2Handicap)
+				if (players.P1Handicap > players.P2Handicap)
 				{
-					XXX.P1Handicap = XXX.P1Handicap - XXX.P2Handicap;
-					XXX.P2Handicap = 0;
+					players.P1Handicap = players.P1Handicap - players.P2Handicap;
+					players.P2Handicap = 0;
 				}
-				else if (XXX.P2Handicap > XXX.P1Handicap)
+				else if (players.P2Handicap > players.P1Handicap)
 				{
-					XXX.P2Handicap = XXX.P2Handicap - XXX.P1Handicap;
-					XXX.P1Handicap = 0;
+					players.P2Handicap = players.P2Handicap - players.P1Handicap;
+					players.P1Handicap = 0;
 				}
 				else
 				{
-					XXX.P1Handicap = 0;
-					XXX.P2Handicap = 0;
+					players.P1Handicap = 0;
+					players.P2Handicap = 0;
 				}
 				dbReader.Dispose();
 
-				return XXX;
+				return players;
 			}
 		}
 
@@ -999,7 +999,7 @@ namespace HSScoreKeeper
 				dbConn.Open();
 				addCmd = "UPDATE ScoreSheet SET ";
 				addCmd = addCmd + " PlayerNumber = " + PlayerNumber + ",";
-				addCmd = addCmd + " CalledScore = " + (int)(byte)Score;
+				addCmd = addCmd + " CalledScore = " + (byte)Score;
 				addCmd = addCmd + " WHERE GameID = " + gameID;
 				addCmd = addCmd + " AND Frame = " + Frame;
 				dbCmd.CommandText = addCmd;
@@ -1803,10 +1803,10 @@ namespace HSScoreKeeper
 					dbCmd = dbCmd + (dbReaderRem.IsDBNull(3) ? "2000-01-01 08:00:00" : dbReaderRem.GetDateTime(3).ToString()) + "',";
 					dbCmd = dbCmd + (dbReaderRem.IsDBNull(4) ? "0" : dbReaderRem.GetInt32(4).ToString()) + ",";
 					dbCmd = dbCmd + (dbReaderRem.IsDBNull(5) ? "0" : dbReaderRem.GetInt32(5).ToString()) + ",'";
-					dbCmd = dbCmd + (dbReaderRem.IsDBNull(6) ? "R" : SqlText(dbReaderRem.GetString(6).ToString())) + "','";
+					dbCmd = dbCmd + (dbReaderRem.IsDBNull(6) ? "R" : SqlText(dbReaderRem.GetString(6))) + "','";
 					// ChampionshipClass is always set to 0 because the host query does not read
 					// it.
-					dbCmd = dbCmd + (dbReaderRem.IsDBNull(7) ? "S" : SqlText(dbReaderRem.GetString(7).ToString())) + "', 0,";
+					dbCmd = dbCmd + (dbReaderRem.IsDBNull(7) ? "S" : SqlText(dbReaderRem.GetString(7))) + "', 0,";
 					dbCmd = dbCmd + (dbReaderRem.IsDBNull(8) ? "0" : dbReaderRem.GetInt16(8).ToString()) + ")";
 					dcLocal.CommandText = dbCmd;
 					dcLocal.ExecuteNonQuery();
@@ -2133,7 +2133,6 @@ namespace HSScoreKeeper
 		public  DataView RankClass(string ClassID)
 		{
 			//Connect to DB
-			ArrayList Entrants = new ArrayList();
 			OleDbDataReader dbReader = null;
 			DataTable dtGames = new DataTable();
 			DataRow drGame = null;
@@ -2143,14 +2142,13 @@ namespace HSScoreKeeper
 			String gamesCmd = null;
 			String PlayerID = null;
 			String RankMethod = null;
-			short PlayerOnePts = 0;
-			short PlayerTwoPts = 0;
+			short PlayerPts = 0;
 			short Won = 0;
 			short Loss = 0;
 			short Shoes = 0;
 			short Rgrs = 0;
 			decimal EntAvg = 0;
-			decimal Ovr = 0;
+			decimal TotalWins = 0;
 
 			dtGames.Columns.Add("SanctionID",typeof(String));
 			dtGames.Columns.Add("ClassID",typeof(String));
@@ -2273,9 +2271,8 @@ namespace HSScoreKeeper
 					Rgrs = 0;
 					Loss = 0;
 					Won = 0;
-					PlayerOnePts = 0;
+					PlayerPts = 0;
 					Shoes= 0;
-					Rgrs = 0;
 					// PlayerID is placed inside the Select filter unescaped. An ID containing a
 					// quote would break the filter expression.
 					drEntrants = dtGames.Select("PlayerOneID = '" + PlayerID + "'");
@@ -2315,7 +2312,7 @@ namespace HSScoreKeeper
 						// totals.
 						if (Convert.ToBoolean(gRow["PlayerOneForfeit"]) == false)
 						{
-							PlayerOnePts += Convert.ToInt16(gRow["PlayerOnePoints"]);
+							PlayerPts += Convert.ToInt16(gRow["PlayerOnePoints"]);
 							Rgrs += Convert.ToInt16(gRow["PlayerOneRingers"]);
 							Shoes += Convert.ToInt16(gRow["Shoes"]);
 						}
@@ -2354,14 +2351,12 @@ namespace HSScoreKeeper
 						}
 						if (Convert.ToBoolean(gRow["PlayerTwoForfeit"]) == false)
 						{
-							// PlayerOnePts here is the running total for the player being ranked,
-							// whatever seat they held.
-							PlayerOnePts += Convert.ToInt16(gRow["PlayerTwoPoints"]);
+							PlayerPts += Convert.ToInt16(gRow["PlayerTwoPoints"]);
 							Rgrs += Convert.ToInt16(gRow["PlayerTwoRingers"]);
 							Shoes += Convert.ToInt16(gRow["Shoes"]);
 						}
 					}
-					pRow["Points"] = PlayerOnePts;
+					pRow["Points"] = PlayerPts;
 					pRow["Ringers"] = Rgrs;
 					pRow["Shoes"] = Shoes;
 					pRow["Won"] = Won/2.0;
@@ -2389,17 +2384,17 @@ namespace HSScoreKeeper
 				foreach (DataRow playerRow in dtPlayers.Rows)
 				{
 					PlayerID = playerRow["PlayerID"].ToString();
-					Ovr = Convert.ToDecimal(playerRow["Won"]);
+					TotalWins = Convert.ToDecimal(playerRow["Won"]);
 					drEntrants = dtGames.Select("PlayerOneID = '" + PlayerID + "'");
 					foreach (DataRow gRow in drEntrants)
 					{
-						gRow["PlayerOneTotalWins"] = Ovr;
+						gRow["PlayerOneTotalWins"] = TotalWins;
 						gRow.AcceptChanges();
 					}
 					drEntrants = dtGames.Select("PlayerTwoID = '" + PlayerID + "'");
 					foreach (DataRow gRow in drEntrants)
 					{
-						gRow["PlayerTwoTotalWins"] = Ovr;
+						gRow["PlayerTwoTotalWins"] = TotalWins;
 						gRow.AcceptChanges();
 					}
 				}
@@ -2886,8 +2881,8 @@ namespace HSScoreKeeper
 					dbCmd = dbCmd + (dbTReader.IsDBNull(3) ? "2000-01-01 08:00:00" : dbTReader.GetDateTime(3).ToString()) + "',";
 					dbCmd = dbCmd + (dbTReader.IsDBNull(4) ? "0" : dbTReader.GetInt32(4).ToString()) + ",";
 					dbCmd = dbCmd + (dbTReader.IsDBNull(5) ? "0" : dbTReader.GetInt32(5).ToString()) + ",'";
-					dbCmd = dbCmd + (dbTReader.IsDBNull(6) ? "R" : SqlText(dbTReader.GetString(6).ToString())) + "','";
-					dbCmd = dbCmd + (dbTReader.IsDBNull(7) ? "S" : SqlText(dbTReader.GetString(7).ToString())) + "', 0,";
+					dbCmd = dbCmd + (dbTReader.IsDBNull(6) ? "R" : SqlText(dbTReader.GetString(6))) + "','";
+					dbCmd = dbCmd + (dbTReader.IsDBNull(7) ? "S" : SqlText(dbTReader.GetString(7))) + "', 0,";
 					dbCmd = dbCmd + (dbTReader.IsDBNull(8) ? "0" : dbTReader.GetInt16(8).ToString()) + ")";
 					dcStation.CommandText = dbCmd;
 					dcStation.ExecuteNonQuery();
