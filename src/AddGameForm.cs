@@ -50,9 +50,9 @@ namespace HSScoreKeeper
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            Int32 var;
+            Int32 gameNumber;
 
-            bool validGame = Int32.TryParse(textBoxGame.Text, out var);
+            bool validGame = Int32.TryParse(textBoxGame.Text, out gameNumber);
 
             if (!validGame)
             {
@@ -81,7 +81,7 @@ namespace HSScoreKeeper
 
             // AddGame reports a duplicate as 1 (local database) or 2 (host database). Any other
             // result is taken as success and closes the dialog with OK.
-            result = dataDA.AddGame(remoteHostOn, comboBoxClass.Text, textBoxCourt.Text.Trim(), Convert.ToInt32(textBoxGame.Text.Trim()), comboBoxPlayerOne.SelectedValue.ToString(), comboBoxPlayerTwo.SelectedValue.ToString());
+            result = dataDA.AddGame(remoteHostOn, comboBoxClass.Text, textBoxCourt.Text.Trim(), gameNumber, comboBoxPlayerOne.SelectedValue.ToString(), comboBoxPlayerTwo.SelectedValue.ToString());
 
             if (result == 1)
             {

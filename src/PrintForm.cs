@@ -385,7 +385,7 @@ namespace HSScoreKeeper
 			this.dataGVPlayers.RowHeadersWidth = 20;
 			this.dataGVPlayers.Size = new System.Drawing.Size(330, 332);
 			this.dataGVPlayers.TabIndex = 19;
-			this.dataGVPlayers.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+			this.dataGVPlayers.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGVPlayers_CellContentClick);
 			// 
 			// dataGridViewCheckBoxColumn1
 			// 
@@ -956,7 +956,6 @@ namespace HSScoreKeeper
 			string theLine = null;
 			string class_id = null;
 			string class_name = null;
-			string term = null;
 			string html_filename = null;
 			string display = null;
 			
@@ -966,7 +965,6 @@ namespace HSScoreKeeper
 			
 			int iBegin  = 0;
 			int iDuration = 0;
-			int iRefresh = 0;
 			int iDisplay = 0;
 
 			bool board_on = false;
@@ -1374,7 +1372,7 @@ namespace HSScoreKeeper
 		}
 
 		//**********************************************************************
-		private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		private void dataGVPlayers_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 

@@ -36,7 +36,7 @@ namespace HSScoreKeeper {
 
 		private void InitializeComponent() {
 			components = new System.ComponentModel.Container();
-	this.DisplayPanel = new TableLayoutPanel();
+			this.DisplayPanel = new TableLayoutPanel();
 
 			this.s3Shoes = new TextBox();
 			this.s2Shoes = new TextBox();
@@ -319,8 +319,7 @@ namespace HSScoreKeeper {
 			//
 			this.p1s1Name.BackColor = Color.Black;
 			this.p1s1Name.Cursor = Cursors.IBeam;
-			
-							this.p1s1Name.Dock = DockStyle.Fill;
+			this.p1s1Name.Dock = DockStyle.Fill;
 			this.p1s1Name.ForeColor = Color.Yellow;
 			this.p1s1Name.Location = new System.Drawing.Point(5, 5);
 			this.p1s1Name.Multiline = true;

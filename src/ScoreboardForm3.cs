@@ -290,16 +290,14 @@ namespace HSScoreKeeper
         /// <param name="p2LastName">The player two last name.</param>
         /// <param name="p2Score">The player two score.</param>
         /// <param name="p2Ringers">The player two ringers.</param>
-        /// <param name="shoes">The player name of the leading player with shoes.</param>
+        /// <param name="shoes">The number of shoes pitched.</param>
         /// <param name="court">The court number.</param>
         /// <param name="gameOver">A flag that determines whether the game is over.</param>
         public void Update(byte scoreSheetNumber, string p1LastName, string p1Score, string p1Ringers, string p2LastName, string p2Score, string p2Ringers, string shoes, string court, bool gameOver)
         {
-            string c = string.Empty;
-
-            // The middle box shows court and leading player together. For example, court "3" and
-            // shoes "Smith" give "3 : Smith".
-            c = court + " : " + shoes;
+            // The middle box shows court and shoes together. For example, court "3" and shoes "40"
+            // give "3 : 40".
+            string courtShoes = court + " : " + shoes;
 
             if (scoreSheetNumber == 1)
             {
@@ -310,12 +308,12 @@ namespace HSScoreKeeper
                 // compares the new text against the text still shown.
                 p1s1Score.Font = GetFontSize(p1s1Score, p1Score, false);
                 p1s1Ringers.Font = GetFontSize(p1s1Ringers, p1Ringers, false);
-                s1CourtShoes.Font = GetFontSize(s1CourtShoes, c, false);
+                s1CourtShoes.Font = GetFontSize(s1CourtShoes, courtShoes, false);
                 p2s1Score.Font = GetFontSize(p2s1Score, p2Score, false);
                 p2s1Ringers.Font = GetFontSize(p2s1Ringers, p2Ringers, false);
                 p1s1Score.Text = p1Score;
                 p1s1Ringers.Text = p1Ringers;
-                s1CourtShoes.Text = c;
+                s1CourtShoes.Text = courtShoes;
                 p2s1Score.Text = p2Score;
                 p2s1Ringers.Text = p2Ringers;
                 // Setting the flag is all that is needed to start the flash; the timer picks it up
@@ -328,12 +326,12 @@ namespace HSScoreKeeper
                 p2s2Name.Text = p2LastName;
                 p1s2Score.Font = GetFontSize(p1s2Score, p1Score, false);
                 p1s2Ringers.Font = GetFontSize(p1s2Ringers, p1Ringers, false);
-                s2CourtShoes.Font = GetFontSize(s2CourtShoes, c, false);
+                s2CourtShoes.Font = GetFontSize(s2CourtShoes, courtShoes, false);
                 p2s2Score.Font = GetFontSize(p2s2Score, p2Score, false);
                 p2s2Ringers.Font = GetFontSize(p2s2Ringers, p2Ringers, false);
                 p1s2Score.Text = p1Score;
                 p1s2Ringers.Text = p1Ringers;
-                s2CourtShoes.Text = c;
+                s2CourtShoes.Text = courtShoes;
                 p2s2Score.Text = p2Score;
                 p2s2Ringers.Text = p2Ringers;
                 g2Over = gameOver;
@@ -344,12 +342,12 @@ namespace HSScoreKeeper
                 p2s3Name.Text = p2LastName;
                 p1s3Score.Font = GetFontSize(p1s3Score, p1Score, false);
                 p1s3Ringers.Font = GetFontSize(p1s3Ringers, p1Ringers, false);
-                s3CourtShoes.Font = GetFontSize(s3CourtShoes, c, false);
+                s3CourtShoes.Font = GetFontSize(s3CourtShoes, courtShoes, false);
                 p2s3Score.Font = GetFontSize(p2s3Score, p2Score, false);
                 p2s3Ringers.Font = GetFontSize(p2s3Ringers, p2Ringers, false);
                 p1s3Score.Text = p1Score;
                 p1s3Ringers.Text = p1Ringers;
-                s3CourtShoes.Text = c;
+                s3CourtShoes.Text = courtShoes;
                 p2s3Score.Text = p2Score;
                 p2s3Ringers.Text = p2Ringers;
                 g3Over = gameOver;
@@ -360,12 +358,12 @@ namespace HSScoreKeeper
                 p2s4Name.Text = p2LastName;
                 p1s4Score.Font = GetFontSize(p1s4Score, p1Score, false);
                 p1s4Ringers.Font = GetFontSize(p1s4Ringers, p1Ringers, false);
-                s4CourtShoes.Font = GetFontSize(s4CourtShoes, c, false);
+                s4CourtShoes.Font = GetFontSize(s4CourtShoes, courtShoes, false);
                 p2s4Score.Font = GetFontSize(p2s4Score, p2Score, false);
                 p2s4Ringers.Font = GetFontSize(p2s4Ringers, p2Ringers, false);
                 p1s4Score.Text = p1Score;
                 p1s4Ringers.Text = p1Ringers;
-                s4CourtShoes.Text = c;
+                s4CourtShoes.Text = courtShoes;
                 p2s4Score.Text = p2Score;
                 p2s4Ringers.Text = p2Ringers;
                 g4Over = gameOver;

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Text;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -23,7 +22,7 @@ namespace HSScoreKeeper
             int rowCount = 0;
             bool contFlag = false;
             int reportWidth = 0;
-            String player1Pct = null;
+            String ringerPct = null;
             
             // Three sheets share the page width with 35-point gutters: slots start at x = 20, 20 +
             // width + 35 and 20 + 2 × (width + 35). E.g. a 792-point-wide page gives 792 / 3.5 =
@@ -321,13 +320,13 @@ namespace HSScoreKeeper
             // Ringer percentage = ringers × 100 / shoes, computed in decimal so nothing truncates,
             // then rounded to 2 places. For example, 13 ringers in 30 shoes gives 43.33. With no
             // shoes the cell stays blank, so there is no division by zero.
-            player1Pct = "";
+            ringerPct = "";
             if (players.Shoes > 0)
             {
-                player1Pct = Convert.ToString(Math.Round((decimal)players.P1Ringers * 100 / (decimal)players.Shoes, 2));
+                ringerPct = Convert.ToString(Math.Round((decimal)players.P1Ringers * 100 / players.Shoes, 2));
             }
 
-            cell = new PdfPCell(new Phrase(player1Pct, FontFactory.GetFont("Helvetica", 10) ));
+            cell = new PdfPCell(new Phrase(ringerPct, FontFactory.GetFont("Helvetica", 10) ));
             cell.Colspan = 3;
             cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
             table.AddCell(cell);
@@ -336,12 +335,12 @@ namespace HSScoreKeeper
             cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
             table.AddCell(cell);
 
-            player1Pct = "";
+            ringerPct = "";
             if (players.Shoes > 0)
             {
-                player1Pct = Convert.ToString(Math.Round((decimal)players.P2Ringers * 100 / (decimal)players.Shoes, 2));
+                ringerPct = Convert.ToString(Math.Round((decimal)players.P2Ringers * 100 / players.Shoes, 2));
             }
-            cell = new PdfPCell(new Phrase(player1Pct, FontFactory.GetFont("Helvetica", 10)));
+            cell = new PdfPCell(new Phrase(ringerPct, FontFactory.GetFont("Helvetica", 10)));
             cell.Colspan = 3;
             cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
             table.AddCell(cell);

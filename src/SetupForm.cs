@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Security.Cryptography;
 
 namespace HSScoreKeeper
 {
@@ -105,8 +104,8 @@ namespace HSScoreKeeper
         private void SetupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             bool changed = false;
-            int value;
-            bool parsed = int.TryParse( textSize.Text, out value);
+            int scoreSize;
+            bool parsed = int.TryParse( textSize.Text, out scoreSize);
 
             if (!parsed)
             {
@@ -115,14 +114,14 @@ namespace HSScoreKeeper
                 return;
             }
             // Bounds are inclusive: 20 and 80 pass, 19 and 81 keep the form open.
-            if (!(value >= 20 && value <= 80))
+            if (!(scoreSize >= 20 && scoreSize <= 80))
             {
                 MessageBox.Show("Score Panel Size must be between 20 and 80");
                 e.Cancel = true;
                 return;
             }
             else
-                regConfig.ScoreSize = Convert.ToInt32(textSize.Text);
+                regConfig.ScoreSize = scoreSize;
 
             // Compares the raw text exactly, so the same file written with different case or a
             // relative form is not caught. On a match the remote option is cleared and stored, and
